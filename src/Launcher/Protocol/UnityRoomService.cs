@@ -136,6 +136,11 @@ namespace Launcher.Protocol {
       protected UnityRoomServiceClient() : base()
       {
       }
+      /// <summary>Protected constructor to allow creation of configured clients.</summary>
+      /// <param name="configuration">The client configuration.</param>
+      protected UnityRoomServiceClient(ClientBaseConfiguration configuration) : base(configuration)
+      {
+      }
       /// <summary>The launch Unity application function on the cluster</summary>
       /// <param name="request">The request to send to the server.</param>
       /// <param name="headers">The initial metadata to send with the call. This parameter is optional.</param>
@@ -179,6 +184,11 @@ namespace Launcher.Protocol {
         // Sends through the ShutdownViewer descriptor. Its reply is a GenericResponse, so callers
         // must check its content as well as transport errors.
         return CallInvoker.AsyncUnaryCall(__Method_ShutdownViewer, null, options, request);
+      }
+      /// <summary>Creates a new instance of client from given <c>ClientBaseConfiguration</c>.</summary>
+      protected override UnityRoomServiceClient NewInstance(ClientBaseConfiguration configuration)
+      {
+        return new UnityRoomServiceClient(configuration);
       }
     }
   }
