@@ -162,7 +162,6 @@ public class Setup : MonoBehaviour
             try
             {
                 var viewType = request.Channel;
-                heartbeat.CurrentChannel = viewType;
 
                 if (viewType == ViewerChannel.Pov)
                 {
@@ -174,6 +173,8 @@ public class Setup : MonoBehaviour
                 {
                     ChangeViewType(viewType.ToString());
                 }
+
+                heartbeat.CurrentChannel = viewType;
             }
             catch (Exception e)
             {
