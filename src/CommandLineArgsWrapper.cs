@@ -53,7 +53,7 @@ public class CommandLineArgsWrapper
 
                     if (value != string.Empty)
                     {
-                        argumentsWithValues.Add(argLookup, value);
+                        argumentsWithValues[argLookup] = value;
                     }
                     else
                     {

@@ -119,6 +119,7 @@ public class Setup : MonoBehaviour
             }
         }
 
+        heartbeat.PortNum = (ushort) port;
         InitGRPC(ip, port);
     }
 
@@ -167,6 +168,7 @@ public class Setup : MonoBehaviour
                 {
                     var streamName = request.Args["uri"].Unpack<Google.Protobuf.WellKnownTypes.StringValue>();
 
+                    ChangeViewType($"LiveView {streamName.Value}");
                     SetToPOV(streamName.Value);
                 }
                 else
@@ -248,11 +250,11 @@ public class Setup : MonoBehaviour
 
                 if (capture.IsCapturing())
                 {
-                    capture.StopCapture(false, false, false);
+                    StopCapture();
                 }
                 else
                 {
-                    capture.StartCapture();
+                    StartCapture();
                 }
                 return;
             }
