@@ -79,17 +79,17 @@ public class AbsServer : MonoBehaviour
         _isRunning = false;
 
         Task shutdownTask = _grpcServer.ShutdownAsync();
-        Debug.Log($"Starting shutdown of GRPC Server");
+        Debug.Log("Starting shutdown of GRPC Server");
         await shutdownTask;
         if (shutdownTask.Status != TaskStatus.RanToCompletion)
         {
             // if the wait completes early, force the server to shutdown
-            Debug.Log($"Failed to shutdown GRPC server on exit, force quitting!");
+            Debug.Log("Failed to shutdown GRPC server on exit, force quitting!");
             _grpcServer.KillAsync().Wait();
         }
 
         _grpcServer = null;
-        Debug.Log($"GRPC Shutdown complete");
+        Debug.Log("GRPC Shutdown complete");
     }
     
     internal class CamMirrorImpl : ViewerService.ViewerServiceBase
@@ -110,14 +110,14 @@ public class AbsServer : MonoBehaviour
 
         public override Task<GenericResponse> StartRecord(StartViewerRecordRequest request, ServerCallContext context)
         {
-            Debug.Log($"Got StartRecordRequest");
+            Debug.Log("Got StartRecordRequest");
             _server.OnStartRecord?.Invoke(request);
             return Task.FromResult(new GenericResponse() { Description = "Got it!", Result = Result.Ack });
         }
 
         public override Task<GenericResponse> StopRecord(StopViewerRecordRequest request, ServerCallContext context)
         {
-            Debug.Log($"Got StopRecordRequest");
+            Debug.Log("Got StopRecordRequest");
             _server.OnStopRecord?.Invoke(request);
             return Task.FromResult(new GenericResponse() { Description = "Got it!", Result = Result.Ack });
         }

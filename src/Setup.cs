@@ -83,7 +83,7 @@ public class Setup : MonoBehaviour
                     cmdLoaded = true;
                     break;
                 case CommandLineArgsWrapper.Args.ar:
-                    ChangeViewType($"Spectator");
+                    ChangeViewType("Spectator");
                     heartbeat.CurrentChannel = ViewerChannel.Spectator;
                     cmdLoaded = true;
                     break;
@@ -209,7 +209,7 @@ public class Setup : MonoBehaviour
         }
 
         heartbeat.IsRecording = false;
-        SetWindowText(windowPtr, $"{currentWindowName}");
+        SetWindowText(windowPtr, currentWindowName);
     }
 
     private void OnGUI()
@@ -336,7 +336,7 @@ public class Setup : MonoBehaviour
     {
         if (capture != null && capture.IsCapturing())
         {
-            Debug.Log($"Saving capture on quit");
+            Debug.Log("Saving capture on quit");
             capture.StopCapture(false, false, false);
         }
     }
