@@ -34,13 +34,10 @@ public class SelroroProtocol
             ms.Write(packet.Message, 0, packet.Message.Length);
             
             // Trailer
-            ms.WriteByte((byte) 1);
-            ms.WriteByte((byte) 2);
+            ms.WriteByte(1);
+            ms.WriteByte(2);
 
-            byte[] data = new byte[ms.Length];
-            data = ms.ToArray();
-
-            return data;
+            return ms.ToArray();
         }
     }
 }
