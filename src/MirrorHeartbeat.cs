@@ -76,9 +76,9 @@ public class MirrorHeartbeat : MonoBehaviour
             {
                 try
                 {
-                    var json = msg.ToByteArray();
+                    var body = msg.ToByteArray();
                     
-                    var bytes = SelroroProtocol.Build(new SelroroPacket(PortNum, counter, (int) msg.Descriptor.Index, json));
+                    var bytes = SelroroProtocol.Build(new SelroroPacket(PortNum, counter, msg.Descriptor.Index, body));
                     counter++;
                     await _udpOutClient.SendAsync(bytes, bytes.Length, _endpoint);
                 }
