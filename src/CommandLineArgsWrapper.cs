@@ -36,7 +36,7 @@ public class CommandLineArgsWrapper
 
         argumentsWithValues = new Dictionary<Args, string>();
         argumentsWithOutValues = new List<Args>();
-        _allArgs = new List<CommandLineArgsWrapper.Args>();
+        _allArgs = new List<Args>();
 
         for (int i = 0; i < args.Length; i++)
         {

@@ -274,7 +274,7 @@ public class Setup : MonoBehaviour
         }
 
 
-        if (!awaitReset && Input.GetMouseButton(1) && !awaitReset && showGUI)
+        if (!awaitReset && Input.GetMouseButton(1) && showGUI)
         {
             showGUI = false;
             awaitReset = true;

@@ -13,7 +13,7 @@ public class WindowsPlatformHooks
         string defaultValue = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyVideos), "Recording");
         try
         {
-            return (string)Microsoft.Win32.Registry.GetValue(_regPathWindows, _videoSubkeyWindows, defaultValue) ?? defaultValue;
+            return (string)Registry.GetValue(_regPathWindows, _videoSubkeyWindows, defaultValue) ?? defaultValue;
         }
         catch
         {
