@@ -76,9 +76,9 @@ public class Setup : MonoBehaviour
             switch (arg)
             {
                 case CommandLineArgsWrapper.Args.pov:
-                    var streamName = argsWrapper.GetArgValue(CommandLineArgsWrapper.Args.pov);
-                    ChangeViewType($"LiveView {streamName}");
-                    SetToPOV(streamName);
+                    var uri = argsWrapper.GetArgValue(CommandLineArgsWrapper.Args.pov);
+                    ChangeViewType($"LiveView {uri}");
+                    SetToPOV(uri);
                     heartbeat.CurrentChannel = ViewerChannel.Pov;
                     cmdLoaded = true;
                     break;
@@ -166,10 +166,10 @@ public class Setup : MonoBehaviour
 
                 if (viewType == ViewerChannel.Pov)
                 {
-                    var streamName = request.Args["uri"].Unpack<Google.Protobuf.WellKnownTypes.StringValue>();
+                    var uri = request.Args["uri"].Unpack<Google.Protobuf.WellKnownTypes.StringValue>();
 
-                    ChangeViewType($"LiveView {streamName.Value}");
-                    SetToPOV(streamName.Value);
+                    ChangeViewType($"LiveView {uri.Value}");
+                    SetToPOV(uri.Value);
                 }
                 else
                 {
